@@ -294,12 +294,15 @@ namespace eBlendr
                 {
                     case ContentMode.aromas:
                         Properties.Settings.Default.DisplayListAromas = strDisplayList;
+                        arrDisplayAromas = lstList.ToArray();
                         break;
                     case ContentMode.bases:
                         Properties.Settings.Default.DisplayListBases = strDisplayList;
+                        arrDisplayBases = lstList.ToArray();
                         break;
                     case ContentMode.recepies:
                         Properties.Settings.Default.DisplayListRecipes = strDisplayList;
+                        arrDisplayRecipes = lstList.ToArray();
                         break;
                 }
 

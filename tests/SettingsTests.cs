@@ -1,0 +1,69 @@
+using System;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using Xunit;
+using static eBlendr.Tests.TestApp;
+
+namespace eBlendr.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void ShowsChangesAndStoresTheSettings()
+        {
+            using (frmMain main = Start())
+            {
+                Sql("INSERT INTO bases (name, pg, vg, h2o, nico) VALUES (@p0, 0.5, 0.5, 0, 0)", "Basis A");
+                Properties.Settings.Default.DefNico = 6;
+                frmSettings frm = new frmSettings();
+                frm.Show();
+                Assert.Equal("blau", Field<ComboBoxEx>(frm, "cbStyle").Text);
+                Assert.Equal(6, Field<IntegerInput>(frm, "txtNico").Value);
+                Assert.Equal(" - auswählen - ", Field<ComboBoxEx>(frm, "cbBase1").Text);
+                Assert.False(Field<DoubleInput>(frm, "diWarnAroma").Enabled);
+
+                Field<CheckBoxX>(frm, "ckInventory").Checked = true;
+                Assert.True(Field<DoubleInput>(frm, "diWarnAroma").Enabled);
+                Field<ComboBoxEx>(frm, "cbBase1").SelectedValue = 1L;
+                Field<DoubleInput>(frm, "txtPG").Value = 70;
+                Field<DoubleInput>(frm, "txtVG").Value = 20;
+                Field<IntegerInput>(frm, "iiVol").Value = 30;
+                frm.Close();
+
+                Properties.Settings.Default.Reload();
+                Assert.True(Properties.Settings.Default.EnableInventory);
+                Assert.Equal(1, Properties.Settings.Default.DefBase1);
+                Assert.Equal(70, Properties.Settings.Default.DefPG);
+                Assert.Equal(10, Properties.Settings.Default.DefH2O);
+                Assert.Equal(30, Properties.Settings.Default.DefVol);
+                Assert.Equal("blau", Properties.Settings.Default.Style);
+            }
+        }
+
+        [Fact]
+        public void RecipeTabAndCloseAreRefusedWhileTheSumIsNot100()
+        {
+            using (frmMain main = Start())
+            {
+                frmSettings frm = new frmSettings();
+                frm.Show();
+                SuperTabControl tabs = Field<SuperTabControl>(frm, "superTabControl1");
+                tabs.SelectedIndex = 1;
+                Assert.Equal("Rezepte", tabs.SelectedTab.Text);
+                Field<DoubleInput>(frm, "txtH2O").Value = 5;
+
+                Assert.Equal(1, CloseDialogs(() => tabs.SelectedIndex = 2));
+                Assert.Equal(1, tabs.SelectedIndex);
+                Assert.Equal(1, CloseDialogs(frm.Close));
+                Assert.True(frm.Visible);
+
+                Field<DoubleInput>(frm, "txtH2O").Value = 10;
+                Assert.Equal(0, CloseDialogs(() => tabs.SelectedIndex = 2));
+                Assert.Equal(2, tabs.SelectedIndex);
+                Assert.Equal(0, CloseDialogs(frm.Close));
+                Assert.True(frm.IsDisposed);
+            }
+        }
+    }
+}
