@@ -167,7 +167,6 @@ namespace DevComponents.DotNetBar
 
     public class BalloonTip : ToolTip
     {
-        public BalloonTip() { IsBalloon = true; }
         public int AlertAnimationDuration { get; set; }
         public int AutoCloseTimeOut { get; set; }
 

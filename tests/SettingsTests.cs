@@ -58,11 +58,43 @@ namespace eBlendr.Tests
                 Assert.Equal(1, CloseDialogs(frm.Close));
                 Assert.True(frm.Visible);
 
-                Field<DoubleInput>(frm, "txtH2O").Value = 10;
+                // Leaving VG sets water to the rest.
+                Field<DoubleInput>(frm, "txtVG").Focus();
+                Field<DoubleInput>(frm, "txtPG").Focus();
+                Assert.Equal(10, Field<DoubleInput>(frm, "txtH2O").Value);
                 Assert.Equal(0, CloseDialogs(() => tabs.SelectedIndex = 2));
                 Assert.Equal(2, tabs.SelectedIndex);
                 Assert.Equal(0, CloseDialogs(frm.Close));
                 Assert.True(frm.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void ClearingABaseMovesTheNextOneUp()
+        {
+            using (frmMain main = Start())
+            {
+                Sql("INSERT INTO bases (name) VALUES (@p0), (@p1)", "Basis A", "Basis B");
+                frmSettings frm = new frmSettings();
+                frm.Show();
+                ComboBoxEx cbBase1 = Field<ComboBoxEx>(frm, "cbBase1"), cbBase2 = Field<ComboBoxEx>(frm, "cbBase2");
+                cbBase1.SelectedValue = 1L;
+                cbBase2.SelectedValue = 2L;
+                cbBase1.SelectedValue = 0L;
+                Assert.Equal(new object[] { 2L, 0L }, new[] { cbBase1.SelectedValue, cbBase2.SelectedValue });
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void LocalizeStringGivesGermanYesAndNoOnly()
+        {
+            foreach (string[] key in new[] { new[] { LocalizationKeys.MessageBoxYesButton, "Ja" }, new[] { LocalizationKeys.MessageBoxNoButton, "Nein" }, new[] { "messageboxokbutton", "OK" } })
+            {
+                LocalizeEventArgs e = new LocalizeEventArgs { Key = key[0], LocalizedValue = "OK" };
+                Central.LocalizeString(null, e);
+                Assert.Equal(key[1], e.LocalizedValue);
+                Assert.Equal(key[1] != "OK", e.Handled);
             }
         }
     }
