@@ -97,7 +97,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         /// </summary>
         public object DataSource
         {
-            get { return _grid.DataSource; }
             set
             {
                 foreach (DataColumn column in ((DataTable)value).Columns)
