@@ -14,7 +14,7 @@ namespace eBlendr.Tests
                 Assert.Equal("2", Central.myDB.GetParameter("DBVersion"));
                 Assert.Equal(0, Central.myDB.Count("bases") + Central.myDB.Count("aromas") + Central.myDB.Count("recipes"));
                 Assert.Equal(BlendrGrid.ContentMode.recepies, Grid(main).ViewMode);
-                Sql("INSERT INTO recipes (name, aromas, Konz, rating) VALUES (@p0, @p1, 2.5, 4)", "Sommer", "Erdbeere");
+                AddRows();
             }
             // A later start keeps the database as it is.
             using (frmMain main = new frmMain())
@@ -35,9 +35,7 @@ namespace eBlendr.Tests
         {
             using (frmMain main = Start())
             {
-                Sql("INSERT INTO bases (name, pg, vg, h2o, nico, vol, price, inventory, spec_weight, basetype) VALUES (@p0, 0.5, 0.4, 0.1, 11.6, 100, 4.5, 80, 1.05, 1)", "Basis");
-                Sql("INSERT INTO aromas (name, descr, def_perc, vol, price, inventory, spec_weight, rating, empty) VALUES (@p0, @p1, 0.05, 10, 3.9, 7.5, 1.02, 4, 0)", "Erdbeere", "fruchtig");
-                Sql("INSERT INTO recipes (name, aromas, Konz, rating) VALUES (@p0, @p1, 2.5, 4)", "Sommer", "Erdbeere");
+                AddRows();
                 BlendrGrid grid = Grid(main);
                 Click(main, "Rezepte");
                 Assert.Equal("[%]", grid.Columns["Konz"].HeaderText);

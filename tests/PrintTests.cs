@@ -21,9 +21,7 @@ namespace eBlendr.Tests
         {
             using (frmMain main = Start())
             {
-                Sql("INSERT INTO bases (name, pg, vg, h2o, nico, inventory) VALUES (@p0, 0.5, 0.5, 0, 6, 80)", "Basis");
-                Sql("INSERT INTO aromas (name, descr, def_perc, inventory, rating) VALUES (@p0, @p1, 0.05, 7.5, 4)", "Erdbeere", "fruchtig");
-                Sql("INSERT INTO recipes (name, aromas, rating) VALUES (@p0, @p1, 5)", "Sommer", "Erdbeere");
+                AddRows();
                 foreach (BlendrGrid.ContentMode view in new[] { BlendrGrid.ContentMode.aromas, BlendrGrid.ContentMode.bases, BlendrGrid.ContentMode.recepies })
                 {
                     using (frmPrintLists frm = new frmPrintLists(view))

@@ -44,6 +44,16 @@ namespace eBlendr.Tests
             return main.Controls.OfType<BlendrGrid>().Single();
         }
 
+        /// <summary>
+        /// One base, one aroma (rating 4) and one recipe (rating 4).
+        /// </summary>
+        public static void AddRows()
+        {
+            Sql("INSERT INTO bases (name, pg, vg, h2o, nico, vol, price, inventory, spec_weight, basetype) VALUES (@p0, 0.5, 0.4, 0.1, 11.6, 100, 4.5, 80, 1.05, 1)", "Basis");
+            Sql("INSERT INTO aromas (name, descr, def_perc, vol, price, inventory, spec_weight, rating, empty) VALUES (@p0, @p1, 0.05, 10, 3.9, 7.5, 1.02, 4, 0)", "Erdbeere", "fruchtig");
+            Sql("INSERT INTO recipes (name, aromas, Konz, rating) VALUES (@p0, @p1, 2.5, 4)", "Sommer", "Erdbeere");
+        }
+
         public static void Click(Form main, string command)
         {
             main.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == command).PerformClick();
