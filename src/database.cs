@@ -198,8 +198,8 @@ namespace eBlendr
 
             dt = this.LoadTableDataTable("bases", Filter, "name");
 
-            //wenn inclNull, dann Null-Zeile anfügen
-            if (inclNull)
+            //wenn inclNull, dann Null-Zeile anfügen (nicht, wenn die Abfrage gescheitert ist)
+            if (inclNull && dt != null)
             {
                 rw = dt.NewRow();
                 rw["id"] = 0;
@@ -222,8 +222,8 @@ namespace eBlendr
 
             dt = this.LoadTableDataTable("aromas", Filter, "name");
 
-            //wenn inclNull, dann Null-Zeile anfügen
-            if (inclNull)
+            //wenn inclNull, dann Null-Zeile anfügen (nicht, wenn die Abfrage gescheitert ist)
+            if (inclNull && dt != null)
             {
                 rw = dt.NewRow();
                 rw["id"] = 0;
@@ -244,8 +244,8 @@ namespace eBlendr
 
             dt = this.LoadTableDataTable("recipes", Filter, "name");
 
-            //wenn inclNull, dann Null-Zeile anfügen
-            if (inclNull)
+            //wenn inclNull, dann Null-Zeile anfügen (nicht, wenn die Abfrage gescheitert ist)
+            if (inclNull && dt != null)
             {
                 rw = dt.NewRow();
                 rw["id"] = 0;
@@ -298,8 +298,9 @@ namespace eBlendr
                 if (!Connect()) return false;
 
                 //UpdateSQL aus Assembly in Array holen
-                StreamReader sr = new StreamReader(myAssembly.GetManifestResourceStream("eBlendr.Resources.UpdateDB.txt"));
-                string content = sr.ReadToEnd();
+                string content;
+                using (StreamReader sr = new StreamReader(myAssembly.GetManifestResourceStream("eBlendr.Resources.UpdateDB.txt")))
+                    content = sr.ReadToEnd();
                 // Each non-empty line must have the form "version:statement", separated by CRLF.
                 string[] updates = content.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 

@@ -111,6 +111,8 @@ namespace eBlendr
             {
                 Central.SchreibeLog("Mischreport: " + ex.Message);
             }
+            // The star pictures are copied into the table, so the list is no longer needed.
+            imgList.Dispose();
             // This refresh runs even after a failure, so the viewer still renders.
             this.reportViewer1.RefreshReport();
         }

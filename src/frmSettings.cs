@@ -76,10 +76,11 @@ namespace eBlendr
 			// automatische Basenvorschlagen deaktivieren
 			// Ermittlung der besten passenden Basen
 			ckAutoMix.Enabled = !ckAutoBase.Checked;
-			// Manual base choice is possible only when neither automatic option is checked.
+			// Manual base choice is possible only when neither automatic option is checked, and a
+			// later base only once the one before it is chosen.
 			cbBase1.Enabled = !ckAutoBase.Checked & !ckAutoMix.Checked;
-			cbBase2.Enabled = !ckAutoBase.Checked & !ckAutoMix.Checked;
-			cbBase3.Enabled = !ckAutoBase.Checked & !ckAutoMix.Checked;
+			cbBase2.Enabled = !ckAutoBase.Checked & !ckAutoMix.Checked & Convert.ToInt64(cbBase1.SelectedValue) != 0;
+			cbBase3.Enabled = !ckAutoBase.Checked & !ckAutoMix.Checked & Convert.ToInt64(cbBase2.SelectedValue) != 0;
 
 			txtNico.Enabled = !ckAutoSaveVolNic.Checked;
 			iiVol.Enabled = !ckAutoSaveVolNic.Checked;
@@ -249,9 +250,10 @@ namespace eBlendr
 
 		private bool CheckRecipe()
 		{
-			// Exact sum of the three shares, e.g. 60 + 30 + 10 = 100 passes, while 60 + 30 + 5 =
-			// 95 shows the warning.
-			bool ok = txtPG.Value + txtVG.Value + txtH2O.Value == 100;
+			// Sum of the three shares, e.g. 60 + 30 + 10 = 100 passes, while 60 + 30 + 5 = 95 shows
+			// the warning. The tolerance absorbs the rounding of fractional shares such as
+			// 60.3 + 29.9 + 9.8.
+			bool ok = Math.Abs(txtPG.Value + txtVG.Value + txtH2O.Value - 100) < 0.001;
 			if (!ok)
 			{
 				TaskDialog.Show("", eTaskDialogIcon.Warning,

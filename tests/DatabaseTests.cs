@@ -49,6 +49,7 @@ namespace eBlendr.Tests
             Assert.Equal(-1, db.Count("nosuchtable"));
             Assert.Equal(false, db.ExecuteScalar("SELECT x FROM nosuchtable;"));
             Assert.Null(db.LoadSelectDataTable("SELECT x FROM nosuchtable;"));
+            Assert.Null(db.LoadBasesDataTable("", true));
             Assert.False(db.connected);
         }
 

@@ -58,10 +58,12 @@ namespace eBlendr.Tests
                 Assert.Equal(1, CloseDialogs(frm.Close));
                 Assert.True(frm.Visible);
 
-                // Leaving VG sets water to the rest.
+                // Leaving VG sets water to the rest, and fractional shares add up to 100 too.
+                Field<DoubleInput>(frm, "txtPG").Value = 60.3;
+                Field<DoubleInput>(frm, "txtVG").Value = 29.9;
                 Field<DoubleInput>(frm, "txtVG").Focus();
                 Field<DoubleInput>(frm, "txtPG").Focus();
-                Assert.Equal(10, Field<DoubleInput>(frm, "txtH2O").Value);
+                Assert.Equal(9.8, Field<DoubleInput>(frm, "txtH2O").Value);
                 Assert.Equal(0, CloseDialogs(() => tabs.SelectedIndex = 2));
                 Assert.Equal(2, tabs.SelectedIndex);
                 Assert.Equal(0, CloseDialogs(frm.Close));
