@@ -41,16 +41,16 @@ namespace eBlendr
             this.reportViewer1.Size = new System.Drawing.Size(517, 262);
             this.reportViewer1.TabIndex = 0;
             // 
-            // frmPrintAromas
+            // frmPrintLists
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(517, 262);
             this.Controls.Add(this.reportViewer1);
-            this.Name = "frmPrintAromas";
+            this.Name = "frmPrintLists";
             this.Text = "Berichtsvorschau";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmPrintAromas_Load);
+            this.Load += new System.EventHandler(this.frmPrintLists_Load);
             this.ResumeLayout(false);
         }
         #endregion

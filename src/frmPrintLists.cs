@@ -21,7 +21,7 @@ namespace eBlendr
             _View = (BlendrGrid.ContentMode)View;
         }
 
-        private void frmPrintAromas_Load(object sender, EventArgs e)
+        private void frmPrintLists_Load(object sender, EventArgs e)
         {
             bool _Inventory = eBlendr.Properties.Settings.Default.EnableInventory; ;
             string _ReportName = string.Empty;
