@@ -41,12 +41,12 @@ namespace eBlendr
             _il = new ImageList();
             // Each rating picture is 80x16. The keys "0" to "5" name the number of stars shown.
             _il.ImageSize = new System.Drawing.Size(80, 16);
-            _il.Images.Add("0", eBlendr.Properties.Resources.star0);
-            _il.Images.Add("1", eBlendr.Properties.Resources.star1);
-            _il.Images.Add("2", eBlendr.Properties.Resources.star2);
-            _il.Images.Add("3", eBlendr.Properties.Resources.star3);
-            _il.Images.Add("4", eBlendr.Properties.Resources.star4);
-            _il.Images.Add("5", eBlendr.Properties.Resources.star5);
+            _il.Images.Add("0", Properties.Resources.star0);
+            _il.Images.Add("1", Properties.Resources.star1);
+            _il.Images.Add("2", Properties.Resources.star2);
+            _il.Images.Add("3", Properties.Resources.star3);
+            _il.Images.Add("4", Properties.Resources.star4);
+            _il.Images.Add("5", Properties.Resources.star5);
 
             //gemerkte Spaltenanordnung holen
             arrDisplayAromas = Properties.Settings.Default.DisplayListAromas.Split(new char[] {','}, StringSplitOptions.RemoveEmptyEntries);

@@ -13,14 +13,14 @@ namespace eBlendr
         {
             Central.myDB = null;
             DevComponents.DotNetBar.LocalizationKeys.LocalizeString += new DevComponents.DotNetBar.DotNetBarManager.LocalizeStringEventHandler(Central.LocalizeString);
-            Central.UserDir = System.Windows.Forms.Application.UserAppDataPath;
+            Central.UserDir = Application.UserAppDataPath;
             // Ensures UserDir ends with a backslash so file names can be appended directly, as in
             // the log path below.
             if (Central.UserDir[Central.UserDir.Length - 1].ToString() != "\\") Central.UserDir += "\\";
 
             // Each start begins with a fresh log file.
             System.IO.File.Delete(Central.UserDir + Central.LogFile);
-            Central.SchreibeLog("VERSION " + System.Windows.Forms.Application.ProductVersion);
+            Central.SchreibeLog("VERSION " + Application.ProductVersion);
 
             //If the saved settings are from the old version, update them to the new version
             if (Properties.Settings.Default.UpdateSettings)

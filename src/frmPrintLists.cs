@@ -23,7 +23,7 @@ namespace eBlendr
 
         private void frmPrintLists_Load(object sender, EventArgs e)
         {
-            bool _Inventory = eBlendr.Properties.Settings.Default.EnableInventory; ;
+            bool _Inventory = Properties.Settings.Default.EnableInventory;
             string _ReportName = string.Empty;
             ImageList imgList = new ImageList();
             DataTable _dt = null;

@@ -230,9 +230,9 @@ namespace eBlendr
 			Properties.Settings.Default.AutoMix = ckAutoMix.Checked;
 
 			// The long ids are stored as int settings.
-			Properties.Settings.Default.DefBase1 = System.Convert.ToInt32(cbBase1.SelectedValue);
-			Properties.Settings.Default.DefBase2 = System.Convert.ToInt32(cbBase2.SelectedValue);
-			Properties.Settings.Default.DefBase3 = System.Convert.ToInt32(cbBase3.SelectedValue);
+			Properties.Settings.Default.DefBase1 = Convert.ToInt32(cbBase1.SelectedValue);
+			Properties.Settings.Default.DefBase2 = Convert.ToInt32(cbBase2.SelectedValue);
+			Properties.Settings.Default.DefBase3 = Convert.ToInt32(cbBase3.SelectedValue);
 			Properties.Settings.Default.CalcAroma = ckCalcAroma.Checked;
 
 			Properties.Settings.Default.AutoSaveVolNic = ckAutoSaveVolNic.Checked;
